@@ -1,0 +1,9 @@
+namespace OMSData.Enums
+{
+    public enum EOMSLogLevel
+    {
+        Info = 0,
+        Warning = 1,
+        Error = 2,
+    }
+}

@@ -1,0 +1,9 @@
+using OMSData.Data;
+
+namespace OMSData.Subscribers
+{
+    public interface IAlgoMinReportSubscriber: INamedSubscriber
+    {
+        void OnAlgoMinReport(AlgoMinReport minReport);
+    }
+}

@@ -1,0 +1,9 @@
+using OMSData.Data;
+
+namespace OMSData.Subscribers
+{
+    public interface IAlgoReportSubscriber : INamedSubscriber
+    {
+        void OnAlgoReport(AlgoReport minReport);
+    }
+}

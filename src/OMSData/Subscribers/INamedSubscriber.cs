@@ -1,0 +1,11 @@
+namespace OMSData.Subscribers
+{
+    public interface INamedSubscriber
+    {
+        string SubscriberName
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using OMSData.Data;
+
+namespace OMSData.Subscribers
+{
+    public interface ITradeSubscriber : INamedSubscriber
+    {
+        void OnTrade(Trade trade);
+    }
+}

@@ -1,0 +1,9 @@
+using OMSData.Data;
+
+namespace OMSData.Subscribers
+{
+    public interface IWithdrawSubscriber : INamedSubscriber
+    {
+        void OnWithdraw(WithdrawList withdrawList);
+    }
+}

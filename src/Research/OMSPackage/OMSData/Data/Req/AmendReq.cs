@@ -1,0 +1,10 @@
+using System;
+
+namespace OMSData.Data.Req
+{
+    [Serializable]
+    [ProtoBuf.ProtoContract]
+    public class AmendReq
+    {
+    }
+}

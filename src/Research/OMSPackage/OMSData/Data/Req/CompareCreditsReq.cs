@@ -1,0 +1,16 @@
+using ProtoBuf;
+using System;
+
+namespace OMSData.Data.Req
+{
+    [Serializable]
+    [ProtoContract]
+    public class CompareCreditsReq
+    {
+        /// <summary>
+        /// 客户端用户会话token
+        /// </summary>
+        [ProtoMember(1)]
+        public string SessionToken { get; set; }
+    }
+}

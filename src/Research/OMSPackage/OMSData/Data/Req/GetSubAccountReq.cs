@@ -1,0 +1,17 @@
+using ProtoBuf;
+using System;
+
+namespace OMSData.Data.Req
+{
+    [Serializable]
+    [ProtoContract]
+    public class GetSubAccountReq
+    {
+        [ProtoMember(1)]
+        public string BelongSystem;
+
+        [ProtoMember(2)]
+        public string SessionToken { get; set; }
+    }
+
+}

@@ -1,0 +1,20 @@
+using System;
+using ProtoBuf;
+
+namespace OMSData.Data.Req
+{
+    [ProtoContract]
+    [Serializable()]
+    public class QryCreditsReq
+    {
+        #region property
+
+        [ProtoMember(1)]
+        public string SessionToken
+        {
+            get;
+            set;
+        }
+        #endregion
+    }
+}

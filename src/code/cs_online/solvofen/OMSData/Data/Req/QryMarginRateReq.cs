@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace OMSData.Data.Req
+{
+    [Serializable()]
+    [ProtoContract]
+    public class QryMarginRateReq
+    {
+        [ProtoMember(1)]
+        public string Provider;
+
+        [ProtoMember(2)]
+        public int QueryTimeOut;
+
+        [ProtoMember(3)]
+        public List<string> SymbolList;
+    }
+}

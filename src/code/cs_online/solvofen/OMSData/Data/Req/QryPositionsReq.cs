@@ -1,0 +1,24 @@
+using System;
+using ProtoBuf;
+
+namespace OMSData.Data.Req
+{
+    [Serializable()]
+    [ProtoContract]
+    public class QryPositionsReq
+    {
+        [ProtoMember(1)]
+        public string SessionToken
+        {
+            get;
+            set;
+        }
+
+        [ProtoMember(2)]
+        public string FilterSymbol
+        {
+            get;
+            set;
+        }
+    }
+}

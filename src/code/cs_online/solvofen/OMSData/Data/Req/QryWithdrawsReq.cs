@@ -1,0 +1,21 @@
+using System;
+using ProtoBuf;
+
+namespace OMSData.Data.Req
+{
+    [ProtoContract]
+    [Serializable()]
+    public class QryWithdrawsReq
+    {
+        #region property
+
+        [ProtoMember(1)]
+        public string SessionToken
+        {
+            get;
+            set;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using ProtoBuf;
+
+namespace OMSData.Data.Req
+{
+    [ProtoContract]
+    [Serializable()]
+    public class SettleDayReq
+    {
+        #region property
+        [ProtoMember(1)]
+        public string SessionToken
+        {
+            get;
+            set;
+        }
+        #endregion
+    }
+}

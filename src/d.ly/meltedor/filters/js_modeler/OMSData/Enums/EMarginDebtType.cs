@@ -1,0 +1,8 @@
+namespace OMSData.Enums
+{
+    public enum EMarginDebtType
+    {
+        RZ = 0,
+        RQ = 1,
+    }
+}

@@ -1,0 +1,8 @@
+namespace OMSData.Enums
+{
+    public enum EOrderSide
+    {
+        BUY = 0,
+        SELL = 1,
+    }
+}

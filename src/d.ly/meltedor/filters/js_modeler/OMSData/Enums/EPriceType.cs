@@ -1,0 +1,8 @@
+namespace OMSData.Enums
+{
+    public enum EPriceType
+    {
+        LMT = 0,
+        MKT = 1,
+    }
+}

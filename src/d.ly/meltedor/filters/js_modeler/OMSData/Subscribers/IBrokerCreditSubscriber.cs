@@ -1,0 +1,9 @@
+using OMSData.Data;
+
+namespace OMSData.Subscribers
+{
+    public interface IBrokerCreditSubscriber : INamedSubscriber
+    {
+        void OnBrokerCredit(BrokerCredit brokerCredit);
+    }
+}

@@ -1,0 +1,9 @@
+using OMSData.Data;
+
+namespace OMSData.Subscribers
+{
+    public interface ICreditSubscriber : INamedSubscriber
+    {
+        void OnCredit(Credit credit);
+    }
+}

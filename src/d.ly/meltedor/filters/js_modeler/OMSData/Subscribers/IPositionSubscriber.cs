@@ -1,0 +1,9 @@
+using OMSData.Data;
+
+namespace OMSData.Subscribers
+{
+    public interface IPositionSubscriber : INamedSubscriber
+    {
+        void OnPosition(Position position);
+    }
+}
