@@ -1,6 +1,5 @@
 using ProtoBuf;
 using OMSData.Enums;
-using QMSData.Enums;
 using System;
 
 namespace OMSData.Data.Rsp
@@ -23,7 +22,7 @@ namespace OMSData.Data.Rsp
         [ProtoMember(5)]
         public string MDRedisPassword;
         [ProtoMember(6)]
-        public EQMSDataType MDMessageDataType;
+        public EOMSDataType MDMessageDataType;
         [ProtoMember(7)]
         public bool MDEnableCompresion;
 

@@ -1,4 +1,3 @@
-using OMSData.Data.Commu;
 using OMSData.Enums;
 using ProtoBuf;
 using System;
