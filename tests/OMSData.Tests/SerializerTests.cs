@@ -61,6 +61,20 @@ namespace OMSData.Tests
             Assert.Equal(JsonConvert.SerializeObject(rsp), JsonConvert.SerializeObject(back));
         }
 
+        [Theory]
+        [InlineData("AlgoStopReq")]
+        [InlineData("QryWithdrawsReq")]
+        [InlineData("QryWithdrawsRsp")]
+        [InlineData("QryMarginDebtsRsp")]
+        public void JsonDeserializesIntoTheNamedType(string dataType)
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes("{}");
+
+            object message = new JsonSerializer().DeserializeObject(dataType, bytes, 0, bytes.Length);
+
+            Assert.Equal(dataType, message?.GetType().Name);
+        }
+
         [Fact]
         public void ProtoBufGivesNullForUnknownType()
         {

@@ -76,7 +76,7 @@ namespace OMSData.Serilizer
                 case "AlgoResumeReq":
                     return JsonConvert.DeserializeObject<AlgoResumeReq>(str);
                 case "AlgoStopReq":
-                    return JsonConvert.DeserializeObject<AlgoPauseReq>(str);
+                    return JsonConvert.DeserializeObject<AlgoStopReq>(str);
                 case "OrderRtnReq":
                     return JsonConvert.DeserializeObject<OrderRtnReq>(str);
                 case "TradeRtnReq":
@@ -103,6 +103,8 @@ namespace OMSData.Serilizer
                     return JsonConvert.DeserializeObject<QryMarginDebtsReq>(str);
                 case "QryOrdersReq":
                     return JsonConvert.DeserializeObject<QryOrdersReq>(str);
+                case "QryWithdrawsReq":
+                    return JsonConvert.DeserializeObject<QryWithdrawsReq>(str);
                 case "QryTradesReq":
                     return JsonConvert.DeserializeObject<QryTradesReq>(str);
                 case "QrySettleStatusReq":
@@ -186,6 +188,8 @@ namespace OMSData.Serilizer
                     return JsonConvert.DeserializeObject<QryCreditsRsp>(str);
                 case "QryBookLimitsRsp":
                     return JsonConvert.DeserializeObject<QryBookLimitsRsp>(str);
+                case "QryMarginDebtsRsp":
+                    return JsonConvert.DeserializeObject<QryMarginDebtsRsp>(str);
                 case "QryMarginRateRsp":
                     return JsonConvert.DeserializeObject<QryMarginRateRsp>(str);
                 case "QryCommissionRateRsp":
@@ -194,6 +198,8 @@ namespace OMSData.Serilizer
                     return JsonConvert.DeserializeObject<QryPositionsRsp>(str);
                 case "QryOrdersRsp":
                     return JsonConvert.DeserializeObject<QryOrdersRsp>(str);
+                case "QryWithdrawsRsp":
+                    return JsonConvert.DeserializeObject<QryWithdrawsRsp>(str);
                 case "QryTradesRsp":
                     return JsonConvert.DeserializeObject<QryTradesRsp>(str);
                 case "QrySettleStatusRsp":
