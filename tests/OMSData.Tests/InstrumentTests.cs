@@ -34,6 +34,19 @@ namespace OMSData.Tests
             Assert.Equal("IF", future.Kind);
         }
 
+        [Theory]
+        [InlineData("PROTOBUF")]
+        [InlineData("JSON")]
+        public void IndexExtensionSurvivesSerializer(string format)
+        {
+            var instrument = new Instrument { Symbol = "000300.SH", Type = "INDEX", Extend = new ITIndex { IsUnderlyingAssets = true } };
+            var rsp = new GetInstrumentRsp { Instruments = new List<Instrument> { instrument } };
+
+            var back = (GetInstrumentRsp)SerializerTests.RoundTrip(SerializerTests.Create(format), rsp);
+
+            Assert.True(Assert.IsType<ITIndex>(back.Instruments[0].Extend).IsUnderlyingAssets);
+        }
+
         [Fact]
         public void CloneCopiesExtension()
         {

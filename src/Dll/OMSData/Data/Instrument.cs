@@ -68,6 +68,9 @@ namespace OMSData.Data
                         case "OPTION":
                             Extend = new ITOption();
                             break;
+                        case "INDEX":
+                            Extend = new ITIndex();
+                            break;
                         default:
                             return;
                     }
@@ -118,6 +121,9 @@ namespace OMSData.Data
                                 break;
                             case "ITOption":
                                 Extend = JsonConvert.DeserializeObject<ITOption>(parts[1]);
+                                break;
+                            case "ITIndex":
+                                Extend = JsonConvert.DeserializeObject<ITIndex>(parts[1]);
                                 break;
                             default:
                                 Extend = null;
