@@ -9,14 +9,30 @@ namespace OMSData.Tests
     public class BusinessDataTests
     {
         [Fact]
-        public void ReCalculateAvgPriceWeighsBothSides()
+        public void ReCalculateAvgPriceIsZeroWhenNoQuantityRemains()
         {
             var position = new Position { PositionDir = EPositionDirection.LONG, NetPosition = 100, AvgPrice = 10 };
 
-            Assert.Equal(11m, position.ReCalculateAvgPrice(50, 13, EPositionDirection.LONG));
-            Assert.Equal(11m, position.AvgPrice);
             Assert.Equal(0m, new Position().ReCalculateAvgPrice(0, 13, EPositionDirection.LONG));
             Assert.Equal(0m, position.ReCalculateAvgPrice(-100, 13, EPositionDirection.LONG));
+        }
+
+        [Fact]
+        public void MergeAddsQuantityAtTheWeightedAveragePrice()
+        {
+            var position = new Position { PositionDir = EPositionDirection.LONG, NetPosition = 100, AvgPrice = 10, RealizedPnl = 1 };
+            var empty = new Position();
+            var option = new Option { TotalOptionPremium = 5 };
+
+            position.Merge(new Position { PositionDir = EPositionDirection.LONG, NetPosition = 50, AvgPrice = 13, RealizedPnl = 2, RelatedOption = option });
+            empty.Merge(new Position { PositionDir = EPositionDirection.LONG, NetPosition = 100, AvgPrice = 10 });
+
+            Assert.Equal(150m, position.NetPosition);
+            Assert.Equal(11m, position.AvgPrice);
+            Assert.Equal(3m, position.RealizedPnl);
+            Assert.Same(option, position.RelatedOption);
+            Assert.Equal(100m, empty.NetPosition);
+            Assert.Equal(10m, empty.AvgPrice);
         }
 
         [Fact]

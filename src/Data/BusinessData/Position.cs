@@ -63,6 +63,7 @@ namespace OMSData.Data
 
         public Position Merge(Position position)
         {
+            AvgPrice = ReCalculateAvgPrice(position.NetPosition, position.AvgPrice, position.PositionDir);
             if (position.PositionDir == EPositionDirection.LONG)
             {
                 NetPosition += position.NetPosition;
@@ -81,7 +82,6 @@ namespace OMSData.Data
             FloatingPnl += position.FloatingPnl;
             FrozenPosition += position.FrozenPosition;
             LentPosition += position.LentPosition;
-            AvgPrice = ReCalculateAvgPrice(position.NetPosition, position.AvgPrice, position.PositionDir);
             CumulativeFee += position.CumulativeFee;
             if (position.RelatedOption != null)
             {
