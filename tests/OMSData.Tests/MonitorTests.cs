@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using OMSData.Monitor;
 using Xunit;
 
@@ -12,7 +13,7 @@ namespace OMSData.Tests
         {
             var status = new OMSCommActionStatus();
             var changed = new List<string>();
-            status.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            Assert.IsAssignableFrom<INotifyPropertyChanged>(status).PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 
             status.ProcessedTimes = 3;
             status.MaxProcessingCost = 1.5m;
@@ -25,7 +26,7 @@ namespace OMSData.Tests
         {
             var status = new OMSCommThreadStatus { StartTime = DateTime.Now.AddSeconds(-10) };
             var changed = new List<string>();
-            status.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            Assert.IsAssignableFrom<INotifyPropertyChanged>(status).PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
 
             status.ProcessingCost = 2;
             status.SentBytes = 64;

@@ -5,7 +5,7 @@ using OMSData.Enums;
 
 namespace OMSData.Monitor
 {
-    public class OMSCommActionStatus
+    public class OMSCommActionStatus : INotifyPropertyChanged
     {
         private string m_szActionType;
         private int m_iProcessedTimes;
@@ -81,7 +81,7 @@ namespace OMSData.Monitor
         }
     }
 
-    public class OMSCommThreadStatus
+    public class OMSCommThreadStatus : INotifyPropertyChanged
     {
         private string m_szThreadID;
         private string m_szLastAction;
