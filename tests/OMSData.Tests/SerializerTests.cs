@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Text;
 using JsonConvert = Newtonsoft.Json.JsonConvert;
 using OMSData.Data;
@@ -87,6 +88,12 @@ namespace OMSData.Tests
         public void BinaryGivesNullForTypeThatIsNotSerializable()
         {
             Assert.Null(new BinarySerializer().SerializeObject(new OMSServerStatus()));
+        }
+
+        [Fact]
+        public void BinaryRefusesTypeOutsideTheLibrary()
+        {
+            Assert.Throws<SerializationException>(() => RoundTrip(new BinarySerializer(), new Version(1, 2)));
         }
 
         [Fact]
