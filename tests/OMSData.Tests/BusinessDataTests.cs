@@ -33,6 +33,11 @@ namespace OMSData.Tests
             Assert.Same(option, position.RelatedOption);
             Assert.Equal(100m, empty.NetPosition);
             Assert.Equal(10m, empty.AvgPrice);
+
+            var mixed = new Position { PositionDir = EPositionDirection.LONG, NetPosition = 100, AvgPrice = 10 };
+            mixed.Merge(new Position { PositionDir = EPositionDirection.SHORT, NetPosition = 50, AvgPrice = 12 });
+            Assert.Equal(50m, mixed.NetPosition);
+            Assert.Equal(8m, mixed.AvgPrice);
         }
 
         [Fact]

@@ -97,10 +97,10 @@ namespace OMSData.Data
         public decimal ReCalculateAvgPrice(decimal netpos, decimal avgPrice, EPositionDirection side)
         {
             if (NetPosition == 0 && netpos == 0) return 0; //若成交均价为0，则默认为0.零除问题
-            if (NetPosition + netpos == 0) return 0;
             var posDir = PositionDir == EPositionDirection.LONG ? 1 : -1;
             var sideSign = side == EPositionDirection.LONG ? 1 : -1;
-            AvgPrice = (NetPosition * AvgPrice * posDir + netpos * avgPrice * sideSign) / (NetPosition + netpos);
+            if (NetPosition * posDir + netpos * sideSign == 0) return 0;
+            AvgPrice = (NetPosition * AvgPrice * posDir + netpos * avgPrice * sideSign) / (NetPosition * posDir + netpos * sideSign);
             return AvgPrice;
         }
 
