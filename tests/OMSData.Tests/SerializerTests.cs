@@ -99,9 +99,11 @@ namespace OMSData.Tests
         [Fact]
         public void JsonParsesBuiltInTypeFromItsText()
         {
-            byte[] bytes = Encoding.UTF8.GetBytes("42");
+            byte[] bytes = Encoding.UTF8.GetBytes("[42]");
 
-            Assert.Equal(42, new JsonSerializer().DeserializeObject("Int32", bytes, 0, bytes.Length));
+            Assert.Equal(42, new JsonSerializer().DeserializeObject("Int32", bytes, 1, 2));
+            Assert.Equal("abc", RoundTrip(new JsonSerializer(), "abc"));
+            Assert.Equal('x', RoundTrip(new JsonSerializer(), 'x'));
         }
     }
 }

@@ -29,7 +29,7 @@ namespace OMSData.Serilizer
 
         public object DeserializeObject(string dataType, byte[] bytes, Int32 index, Int32 count)
         {
-            var str = Encoding.UTF8.GetString(bytes);
+            var str = Encoding.UTF8.GetString(bytes, index, count);
 
             switch (dataType)
             {
@@ -310,9 +310,9 @@ namespace OMSData.Serilizer
                 case "Byte":
                     return Byte.Parse(str);
                 case "Char":
-                    return Char.Parse(str);
+                    return JsonConvert.DeserializeObject<Char>(str);
                 case "String":
-                    return str;
+                    return JsonConvert.DeserializeObject<String>(str);
                 //未支持的类型：IntPtr UIntPtr Nullable`1
             }
 
