@@ -37,5 +37,7 @@ namespace XTPLibSharp
     {
         public double buying_power;
         public double frozen_exec_cash;
+        /// <summary>current cash balance (the API's own spelling)</summary>
+        public double banlance;
     }
 }

@@ -129,11 +129,11 @@ namespace OMSData.Tests
         [Fact]
         public void XtpAssetBecomesBrokerCredit()
         {
-            BrokerCredit credit = DataConvertor.ToBrokerCredit(new XTPAsset { buying_power = 5000, frozen_exec_cash = 120 }, "XTP1");
+            BrokerCredit credit = DataConvertor.ToBrokerCredit(new XTPAsset { buying_power = 5000, frozen_exec_cash = 120, banlance = 8000 }, "XTP1");
 
             Assert.Equal("XTP1", credit.Provider);
             Assert.Equal(5000m, credit.Available);
-            Assert.Equal(5000m, credit.Balance);
+            Assert.Equal(8000m, credit.Balance);
             Assert.Equal(120m, credit.LockedBalance);
             Assert.Equal("CNY", credit.Currency);
         }

@@ -217,7 +217,7 @@ namespace OMSData.Converter
                 credit.DepositMargin = 0;
                 credit.Available = (decimal)xtpAsset.buying_power;
                 credit.Currency = "CNY";
-                credit.Balance = (decimal)xtpAsset.buying_power;
+                credit.Balance = (decimal)xtpAsset.banlance;
                 credit.LockedBalance = (decimal)xtpAsset.frozen_exec_cash;
                 credit.FrozenBalance = 0;
                 return credit;
