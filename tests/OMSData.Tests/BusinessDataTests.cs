@@ -49,7 +49,7 @@ namespace OMSData.Tests
             position.AssignNew(new Position
             {
                 PositionDir = EPositionDirection.SHORT, NetPosition = 30, AvgPrice = 4,
-                RelatedOption = new Option { OptionID = 2, StrikePrice = 5 }
+                RelatedOption = new Option { OptionID = 2, StrikePrice = 5, AvgOpenPricePct = 0.05m }
             });
 
             Assert.Equal(30m, position.NetPosition);
@@ -58,6 +58,7 @@ namespace OMSData.Tests
             Assert.Equal(4m, position.AvgPrice);
             Assert.Same(option, position.RelatedOption);
             Assert.Equal(5m, option.StrikePrice);
+            Assert.Equal(0.05m, option.AvgOpenPricePct);
 
             var fresh = new Position().AssignNew(new Position { PositionDir = EPositionDirection.LONG, NetPosition = 7, RelatedOption = option });
             Assert.Equal(7m, fresh.LongPosition);
@@ -107,11 +108,12 @@ namespace OMSData.Tests
         {
             var option = new Option { TotalNotionalPrincipal = 100, TotalOptionPremium = 10, StrikePrice = 5, SettlementPrice = 9 };
 
-            option.Merge(new Option { TotalNotionalPrincipal = 50, TotalOptionPremium = 4, StrikePrice = 6, SettlementPrice = 1, OptionStatus = EOptionStatus.CLOSED });
+            option.Merge(new Option { TotalNotionalPrincipal = 50, TotalOptionPremium = 4, StrikePrice = 6, AvgOpenPricePct = 0.05m, SettlementPrice = 1, OptionStatus = EOptionStatus.CLOSED });
 
             Assert.Equal(150m, option.TotalNotionalPrincipal);
             Assert.Equal(14m, option.TotalOptionPremium);
             Assert.Equal(6m, option.StrikePrice);
+            Assert.Equal(0.05m, option.AvgOpenPricePct);
             Assert.Equal(EOptionStatus.CLOSED, option.OptionStatus);
             Assert.Equal(9m, option.SettlementPrice);
         }

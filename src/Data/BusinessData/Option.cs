@@ -40,6 +40,7 @@ namespace OMSData.Data
             StrikePrice = option.StrikePrice;
             StrikePricePct = option.StrikePricePct;
             AvgOpenPrice = option.AvgOpenPrice;
+            AvgOpenPricePct = option.AvgOpenPricePct;
             AvgOpenVol = option.AvgOpenVol;
             AvgUnderlyingOpenPrice = option.AvgUnderlyingOpenPrice;
             AvgCloseVol = option.AvgCloseVol;
@@ -65,6 +66,7 @@ namespace OMSData.Data
             StrikePrice = option.StrikePrice;
             StrikePricePct = option.StrikePricePct;
             AvgOpenPrice = option.AvgOpenPrice;
+            AvgOpenPricePct = option.AvgOpenPricePct;
             AvgOpenVol = option.AvgOpenVol;
             AvgUnderlyingOpenPrice = option.AvgUnderlyingOpenPrice;
             AvgCloseVol = option.AvgCloseVol;
