@@ -128,6 +128,7 @@ namespace OMSData.Tests
             other.TdPosition = 5;
 
             Assert.True(a.Equals(same));
+            Assert.Contains(same, new HashSet<BrokerPosition> { a });
             Assert.False(a.Equals(other));
             Assert.False(a.Equals(null));
             Assert.False(a.Equals(new BrokerCredit()));
@@ -141,6 +142,7 @@ namespace OMSData.Tests
             var other = new BrokerCredit { Provider = "CTP1", Balance = 100, Available = 79 };
 
             Assert.True(a.Equals(same));
+            Assert.Contains(same, new HashSet<BrokerCredit> { a });
             Assert.False(a.Equals(other));
             Assert.False(a.Equals(new BrokerPosition()));
         }

@@ -69,7 +69,7 @@ namespace OMSData.Data
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(AccountID, SubAccountID, BrokerAccountID, Provider, Currency);
         }
 
 

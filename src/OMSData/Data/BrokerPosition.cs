@@ -86,7 +86,7 @@ namespace OMSData.Data
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(Symbol, PositionSide, Position, TdPosition, YdPosition);
         }
         public override bool Equals(object obj)
         {
