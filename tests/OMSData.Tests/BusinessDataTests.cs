@@ -116,6 +116,7 @@ namespace OMSData.Tests
             Assert.Equal(0.05m, option.AvgOpenPricePct);
             Assert.Equal(EOptionStatus.CLOSED, option.OptionStatus);
             Assert.Equal(9m, option.SettlementPrice);
+            Assert.Equal(0.0512m, new Option { AvgOpenPricePct = 0.05123m }.Normalize("OPTION").AvgOpenPricePct);
         }
 
         [Fact]

@@ -100,7 +100,7 @@ namespace OMSData.Data
             AvgClosePrice = Math.Round(AvgClosePrice, 4);
             AvgUnderlyingClosePrice = Math.Round(AvgUnderlyingClosePrice, 4);
             AvgUnderlyingExcersizePrice = Math.Round(AvgUnderlyingExcersizePrice, 4);
-            AvgUnderlyingClosePrice = Math.Round(AvgUnderlyingClosePrice, 4);
+            AvgOpenPricePct = Math.Round(AvgOpenPricePct, 4);
             ClosedQuantity = Math.Round(ClosedQuantity, 4);
             ExcersizedQuantity = Math.Round(ExcersizedQuantity, 4);
             return this;
